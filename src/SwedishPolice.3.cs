@@ -1,6 +1,5 @@
 using GTA;
 using System.Collections.Generic;
-using GTA.Math;
 using GTA.Native;
 using NativeUI;
 
