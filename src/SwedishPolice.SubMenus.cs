@@ -187,7 +187,7 @@ public partial class SwedishPolice : Script
     /// <summary>
     /// Sub-menus appear in the parent in the order these methods are called.
     /// </summary>
-    public void AddMenuAnotherMenu(UIMenu menu)
+    public void AddTrevorMenu(UIMenu menu)
     {
         var newmenu = _myMenuPool.AddSubMenu(menu, "Trevor Menu");
 
@@ -199,7 +199,7 @@ public partial class SwedishPolice : Script
     /// Only the list items added by the Add methods apply clothing when their list changes; the
     /// plain outfit entries below do something only through ItemSelectHandler.
     /// </summary>
-    public void AddMenuAnotherMenu2(UIMenu menu)
+    public void AddMPMenu(UIMenu menu)
     {
         var newmenu = _myMenuPool.AddSubMenu(menu, "MP Menu");
         AddMask(newmenu);
@@ -231,7 +231,7 @@ public partial class SwedishPolice : Script
         newmenu.OnItemSelect += new ItemSelectEvent(ItemSelectHandler);
     }
 
-    public void AddMenuAnotherMenu3(UIMenu menu)
+    public void AddCopMenu(UIMenu menu)
     {
         var cmenu = _myMenuPool.AddSubMenu(menu, "Cop Menu");
         AddCopHat(cmenu);
@@ -242,7 +242,7 @@ public partial class SwedishPolice : Script
         cmenu.OnItemSelect += new ItemSelectEvent(ItemSelectHandler);
     }
 
-    public void AddMenuAnotherMenu4(UIMenu menu)
+    public void AddSheriffMenu(UIMenu menu)
     {
         var smenu = _myMenuPool.AddSubMenu(menu, "Sheriff Menu");
         AddSherHat(smenu);
@@ -252,7 +252,7 @@ public partial class SwedishPolice : Script
         smenu.OnItemSelect += new ItemSelectEvent(ItemSelectHandler);
     }
 
-    public void AddMenuAnotherMenu5(UIMenu menu)
+    public void AddSwatMenu(UIMenu menu)
     {
         var smenu = _myMenuPool.AddSubMenu(menu, "SWAT Menu");
         AddSwatHat(smenu);
@@ -260,7 +260,7 @@ public partial class SwedishPolice : Script
         smenu.OnItemSelect += new ItemSelectEvent(ItemSelectHandler);
     }
 
-    public void AddMenuAnotherMenu6(UIMenu menu)
+    public void AddHeavySwatMenu(UIMenu menu)
     {
         var smenu = _myMenuPool.AddSubMenu(menu, "Heavy SWAT Menu");
         AddHSwatHat(smenu);
@@ -270,7 +270,7 @@ public partial class SwedishPolice : Script
     /// <summary>
     /// The order of the Add calls sets the order of the rows: vest, hair, then gloves.
     /// </summary>
-    public void AddMenuAnotherMenu7(UIMenu menu)
+    public void AddMPFemaleMenu(UIMenu menu)
     {
         var fmenu = _myMenuPool.AddSubMenu(menu, "MP Female Menu");
         AddFVest(fmenu);

@@ -41,13 +41,13 @@ public partial class SwedishPolice : Script
 
         _myMenuPool.Add(myMenu);
 
-        AddMenuAnotherMenu(myMenu);
-        AddMenuAnotherMenu2(myMenu);
-        AddMenuAnotherMenu7(myMenu);
-        AddMenuAnotherMenu3(myMenu);
-        AddMenuAnotherMenu4(myMenu);
-        AddMenuAnotherMenu5(myMenu);
-        AddMenuAnotherMenu6(myMenu);
+        AddTrevorMenu(myMenu);
+        AddMPMenu(myMenu);
+        AddMPFemaleMenu(myMenu);
+        AddCopMenu(myMenu);
+        AddSheriffMenu(myMenu);
+        AddSwatMenu(myMenu);
+        AddHeavySwatMenu(myMenu);
         // Runs after every sub-menu is attached so the pool indexes them all.
         _myMenuPool.RefreshIndex();
 
