@@ -192,7 +192,7 @@ public partial class SwedishPolice : Script
         var newmenu = _myMenuPool.AddSubMenu(menu, "Trevor Menu");
 
         //add items to new menu or submenu
-        AddList(newmenu);
+        AddTrevorHat(newmenu);
     }
 
     /// <summary>

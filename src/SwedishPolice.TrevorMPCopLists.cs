@@ -10,14 +10,14 @@ public partial class SwedishPolice : Script
     /// <summary>
     /// Adds a three-entry "Hat" list. Each pick either clears every prop or sets a prop in slot 0.
     /// </summary>
-    public void AddList(UIMenu menu)
+    public void AddTrevorHat(UIMenu menu)
     {
         // Adding a new UIMenuListItem to the menu.
         
-        List<dynamic> listItems2 = new List<dynamic>() { "0", "1", "2" };
+        List<dynamic> listItems = new List<dynamic>() { "0", "1", "2" };
         // The list starts at index 0, but no handler runs until the user changes the selection. So
         // building the menu never changes the character.
-        var newitem = new UIMenuListItem("Hat", listItems2, 0);
+        var newitem = new UIMenuListItem("Hat", listItems, 0);
         menu.AddItem(newitem);
 
 
@@ -28,7 +28,7 @@ public partial class SwedishPolice : Script
             if (item == newitem)
             {
                 // The branches below compare the label text, not the index. Renaming an entry in
-                // listItems2 without changing its branch makes that pick do nothing.
+                // listItems without changing its branch makes that pick do nothing.
                 chosen = item.IndexToItem(index).ToString();
 
                 if (chosen == "0")
@@ -67,8 +67,8 @@ public partial class SwedishPolice : Script
     {
         // Adding a new UIMenuListItem to the menu.
 
-        List<dynamic> listItems2 = new List<dynamic>() { "0", "1", "2" , "3", "4", "5", "6", "7", "8", "9"};
-        var newitem = new UIMenuListItem("Hat", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "0", "1", "2" , "3", "4", "5", "6", "7", "8", "9"};
+        var newitem = new UIMenuListItem("Hat", listItems, 0);
         menu.AddItem(newitem);
 
 
@@ -144,8 +144,8 @@ public partial class SwedishPolice : Script
     {
         // Adding a new UIMenuListItem to the menu.
 
-        List<dynamic> listItems2 = new List<dynamic>() { "0", "1", "2" };
-        var newitem = new UIMenuListItem("Mask", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "0", "1", "2" };
+        var newitem = new UIMenuListItem("Mask", listItems, 0);
         menu.AddItem(newitem);
 
 
@@ -188,8 +188,8 @@ public partial class SwedishPolice : Script
     /// </summary>
     public void AddGloves(UIMenu menu)
     {
-        List<dynamic> listItems2 = new List<dynamic>() { "Yes", "No" };
-        var newitem = new UIMenuListItem("Gloves", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "Yes", "No" };
+        var newitem = new UIMenuListItem("Gloves", listItems, 0);
         menu.AddItem(newitem);
         // Only the exact labels "Yes" and "No" change gloves. With the list as shown, every pick
         // sets the field.
@@ -226,8 +226,8 @@ public partial class SwedishPolice : Script
     {
         // Adding a new UIMenuListItem to the menu.
 
-        List<dynamic> listItems2 = new List<dynamic>() { "0", "1", "2" };
-        var newitem = new UIMenuListItem("Hat", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "0", "1", "2" };
+        var newitem = new UIMenuListItem("Hat", listItems, 0);
         menu.AddItem(newitem);
 
 
@@ -271,8 +271,8 @@ public partial class SwedishPolice : Script
     {
         // Adding a new UIMenuListItem to the menu.
 
-        List<dynamic> listItems2 = new List<dynamic>() { "1", "2", "3" };
-        var newitem = new UIMenuListItem("Jacket", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "1", "2", "3" };
+        var newitem = new UIMenuListItem("Jacket", listItems, 0);
         menu.AddItem(newitem);
 
 
@@ -314,8 +314,8 @@ public partial class SwedishPolice : Script
     {
         // Adding a new UIMenuListItem to the menu.
 
-        List<dynamic> listItems2 = new List<dynamic>() { "1", "2", "3" };
-        var newitem = new UIMenuListItem("Face & Gloves", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "1", "2", "3" };
+        var newitem = new UIMenuListItem("Face & Gloves", listItems, 0);
         menu.AddItem(newitem);
 
 
@@ -358,8 +358,8 @@ public partial class SwedishPolice : Script
     {
         // Adding a new UIMenuListItem to the menu.
 
-        List<dynamic> listItems2 = new List<dynamic>() { "0", "1"};
-        var newitem = new UIMenuListItem("Hat", listItems2, 0);
+        List<dynamic> listItems = new List<dynamic>() { "0", "1"};
+        var newitem = new UIMenuListItem("Hat", listItems, 0);
         menu.AddItem(newitem);
 
 
