@@ -35,8 +35,6 @@ public partial class SwedishPolice : Script
 
         var myMenu = new UIMenu("Swedish Police", "Select Ped");
 
-        var escapePed = new UIMenu("Trevor", "Mr TTTTTT");
-
         myMenu.OnItemSelect += ItemSelectHandler;
 
         _myMenuPool.Add(myMenu);
